@@ -64,9 +64,8 @@ public class gameplayProperties : MonoBehaviour {
 		// Each new panel gets its own listener; the button must be findable by name, so only one
 		// "PreviousButton" should exist in the scene at this moment.
 		GameObject.Find("PreviousButton").GetComponent < UIEventTrigger>().onClick.Add(new EventDelegate (BackFunctionality));
-		// The field is replaced by the scene object; Update treats it as null while the main menu
-		// is hidden, because Find does not return inactive objects only at lookup time and the
-		// field keeps the reference.
+		// The field is replaced by the scene object; Update treats the main menu as absent while it
+		// is hidden, by testing activeSelf, since the field keeps the reference.
 		mainMenu = GameObject.Find ("MainMenu");
 		mainMenu.SetActive (false);
 		SoundManager.instance.ButtonSound ();
@@ -124,9 +123,9 @@ public class gameplayProperties : MonoBehaviour {
 		if ((bool)GameObject.Find ("MainCharacterSelectionPanel(Clone)") && (bool)DialogPanel) {
 			DialogPanel.SetActive (false);
 		}
-		// Escape with no main menu reference runs the same steps as BackFunctionality; with one,
-		// it quits.
-		if (Input.GetKeyDown (KeyCode.Escape) && (bool)(mainMenu == null)) {
+		// Escape while the main menu is hidden runs the same steps as BackFunctionality; while it
+		// shows, it quits.
+		if (Input.GetKeyDown (KeyCode.Escape) && (bool)(!mainMenu.activeSelf)) {
 			playButton.SetActive (true);
 			SoundManager.instance.audioSource3.Stop();
 			SoundManager.instance.ButtonClick();
@@ -186,7 +185,7 @@ public class gameplayProperties : MonoBehaviour {
 				GameObject.Find ("char4").GetComponent < BoxCollider >().enabled = true;
 				Destroy (char4GameplayProp);
 			}
-		} else if (Input.GetKeyDown (KeyCode.Escape) && (bool)(mainMenu != null)) {
+		} else if (Input.GetKeyDown (KeyCode.Escape) && (bool)(mainMenu.activeSelf)) {
 			Application.Quit ();
 		}
 	}
