@@ -57,7 +57,7 @@ public class TweenPosition : UITweener
 
 public class TweenScale : UITweener
 {
-	public Vector3 from = new Vector3 (1f, 1f, 1f), to = new Vector3 (1f, 1f, 1f);
+	public Vector3 from, to;
 
 	protected override void Sample (float factor)
 	{

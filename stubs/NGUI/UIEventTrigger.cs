@@ -9,7 +9,7 @@ public class UIEventTrigger : MonoBehaviour
 
 	void OnClick ()
 	{
-		foreach (EventDelegate callback in onClick.ToArray ())
+		foreach (EventDelegate callback in onClick)
 			callback.Execute ();
 	}
 }
