@@ -120,12 +120,12 @@ public class gameplayProperties : MonoBehaviour {
 
 	void Update () {
 		// Keeps the dialog hidden for as long as a selection panel clone exists.
-		if ((bool)GameObject.Find ("MainCharacterSelectionPanel(Clone)") && (bool)DialogPanel) {
+		if (GameObject.Find ("MainCharacterSelectionPanel(Clone)") && DialogPanel) {
 			DialogPanel.SetActive (false);
 		}
 		// Escape while the main menu is hidden runs the same steps as BackFunctionality; while it
 		// shows, it quits.
-		if (Input.GetKeyDown (KeyCode.Escape) && (bool)(!mainMenu.activeSelf)) {
+		if (Input.GetKeyDown (KeyCode.Escape) && !mainMenu.activeSelf) {
 			playButton.SetActive (true);
 			SoundManager.instance.audioSource3.Stop();
 			SoundManager.instance.ButtonClick();
@@ -185,7 +185,7 @@ public class gameplayProperties : MonoBehaviour {
 				GameObject.Find ("char4").GetComponent < BoxCollider >().enabled = true;
 				Destroy (char4GameplayProp);
 			}
-		} else if (Input.GetKeyDown (KeyCode.Escape) && (bool)(mainMenu.activeSelf)) {
+		} else if (Input.GetKeyDown (KeyCode.Escape) && mainMenu.activeSelf) {
 			Application.Quit ();
 		}
 	}
